@@ -1,0 +1,53 @@
+using System;
+using System.Web;
+using System.Web.Profile;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using ASP;
+
+namespace PROJETO.Reports
+{
+    public class RelControleDizimista : System.Web.UI.Page
+    {
+        protected HtmlLink commonCss;
+        protected HtmlLink skinCss;
+        protected Telerik.ReportViewer.Html5.WebForms.ReportViewer TelerikReportViewer1;
+        protected HtmlForm form1;
+
+        public Double ParamIDMembro = 0;
+        protected override void OnLoad(EventArgs e)
+        {
+            try
+            {
+                Utility.CheckAuthentication(this, true);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        protected override void OnInit(EventArgs e)
+        {
+            try
+            {
+                ParamIDMembro = Convert.ToDouble(HttpContext.Current.Request.QueryString["ParamIDMembro"]);
+            }
+            catch { }
+            ReportConfiguration configuration = new ReportConfiguration("RelControleDizimista.trdx", "~/Relatorios/");
+            configuration.RegisterDataSource("RelControleDizimista.trdx", "GV_DS_DadosDizimista", "bririvik_castelo");
+            configuration.RegisterDataSource("RelControleDizimista.trdx", "GV_DS_DadosIgreja", "bririvik_castelo");
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_REPORT_CONFIGURATION", configuration);
+            TelerikReportViewer1.ReportSource.Parameters.Add("GV_PARAM_ParamIDMembro", ParamIDMembro);
+        }
+        protected DefaultProfile Profile
+        {
+            get { return (DefaultProfile)Context.Profile; }
+        }
+
+        protected global_asax ApplicationInstance
+        {
+            get { return (global_asax)Context.ApplicationInstance; }
+        }
+    }
+}
