@@ -1,0 +1,78 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using Xunit;
+
+// Speaks HTTP to the site that ./start.sh runs, over the rows of data.sql.
+public class ReportPagesTests
+{
+    private const string Site = "http://127.0.0.1:8080/";
+
+    private static HttpClient Client(bool followRedirects = true)
+    {
+        return new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer(), AllowAutoRedirect = followRedirects }) { BaseAddress = new Uri(Site) };
+    }
+
+    // Posts the login form of Login.aspx?ReturnUrl=<page>, with its hidden fields, and returns the answer.
+    private static async Task<HttpResponseMessage> SignIn(HttpClient client, string page, string password)
+    {
+        string login = "Login.aspx?ReturnUrl=" + Uri.EscapeDataString("/" + page);
+        string form = await client.GetStringAsync(login);
+        var fields = Regex.Matches(form, "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
+            .ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+        fields["Usuario"] = "secretaria";
+        fields["Senha"] = password;
+        fields["Entrar"] = "Entrar";
+        return await client.PostAsync(login, new FormUrlEncodedContent(fields));
+    }
+
+    private static async Task<string> SignedInPage(string page)
+    {
+        HttpResponseMessage response = await SignIn(Client(), page, "castelo");
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.EndsWith("/" + page, response.RequestMessage.RequestUri.PathAndQuery);
+        return WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public async Task RelLancamentosShowsTheMonthsEntriesTheChurchCostCentresAndTheCategoriesOfBririvikAM()
+    {
+        string page = await SignedInPage("RelLancamentos.aspx?ParamAno=2026&ParamMes=3");
+        Assert.Contains("Oferta de março", page);
+        Assert.Contains("Conta de luz de março", page);
+        Assert.DoesNotContain("Oferta de abril", page);
+        Assert.Contains("Igreja Castelo Forte", page);
+        Assert.Contains("Centro Manutenção", page);
+        Assert.Contains("Categoria só no AM", page);
+    }
+
+    [Fact]
+    public async Task ANonNumericParameterStillRendersTheReportWithNoEntries()
+    {
+        string page = await SignedInPage("RelLancamentos.aspx?ParamAno=abc&ParamMes=3");
+        Assert.Contains("<caption>RelLancamentos</caption>", page);
+        Assert.DoesNotContain("Oferta de", page);
+    }
+
+    [Fact]
+    public async Task ARequestThatHasNotSignedInIsSentToLoginWithNoneOfTheReport()
+    {
+        HttpResponseMessage response = await Client(false).GetAsync("RelLancamentos.aspx?ParamAno=2026&ParamMes=3");
+        Assert.Equal(HttpStatusCode.Found, response.StatusCode);
+        Assert.StartsWith("/Login.aspx?ReturnUrl=", response.Headers.Location.OriginalString);
+        string body = WebUtility.HtmlDecode(await response.Content.ReadAsStringAsync());
+        Assert.DoesNotContain("Oferta de março", body);
+        Assert.DoesNotContain("Igreja Castelo Forte", body);
+    }
+
+    [Fact]
+    public async Task AWrongPasswordStaysOnLoginWithItsMessageAndTheRightOneReturnsToThePage()
+    {
+        HttpClient client = Client();
+        HttpResponseMessage wrong = await SignIn(client, "RelLancamentos.aspx?ParamAno=2026&ParamMes=3", "errada");
+        Assert.StartsWith("/Login.aspx", wrong.RequestMessage.RequestUri.PathAndQuery);
+        Assert.Contains("Usuário ou senha inválidos.", WebUtility.HtmlDecode(await wrong.Content.ReadAsStringAsync()));
+        HttpResponseMessage right = await SignIn(client, "RelLancamentos.aspx?ParamAno=2026&ParamMes=3", "castelo");
+        Assert.Equal("/RelLancamentos.aspx?ParamAno=2026&ParamMes=3", right.RequestMessage.RequestUri.PathAndQuery);
+        Assert.Contains("Oferta de março", WebUtility.HtmlDecode(await right.Content.ReadAsStringAsync()));
+    }
+}
