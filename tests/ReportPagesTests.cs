@@ -75,4 +75,25 @@ public class ReportPagesTests
         Assert.Equal("/RelLancamentos.aspx?ParamAno=2026&ParamMes=3", right.RequestMessage.RequestUri.PathAndQuery);
         Assert.Contains("Oferta de março", WebUtility.HtmlDecode(await right.Content.ReadAsStringAsync()));
     }
+
+    // Signed in, each page shows a value that only its own report's queries read, and not a row that its
+    // parameters or its conditions leave out.
+    [Theory]
+    [InlineData("CartaoDizimistaHTML.aspx", "<td>Ana Souza</td>", null)]
+    [InlineData("RelCaixaDiario.aspx", "<td>450[.,]00</td>", null)]
+    [InlineData("RelContas.aspx", "<td>Banco do Povo</td>", null)]
+    [InlineData("RelContasaPagar.aspx", "<td>Centro Manutenção</td><td>500[.,]00</td>", "Conta de luz de março")]
+    [InlineData("RelContasaReceber.aspx", "Doação a receber.*<td>250[.,]00</td></tr></table>", "Oferta de março")]
+    [InlineData("RelControleDizimista.aspx?ParamIDMembro=1", "<td>Dízimo de Ana</td>", "Dízimo de Bruno")]
+    [InlineData("RelControleDizimistaOfertantes.aspx", "<td>Bruno Lima</td><td>Célula Vitória</td><td>300[.,]00</td>", null)]
+    [InlineData("RelEntradaMembros.aspx", "<td>Bruno Lima</td>", null)]
+    [InlineData("RelGrupoCategoria.aspx", "<td>Grupo Despesas</td><td>Energia</td>", null)]
+    [InlineData("RelMovContaMensal.aspx?ParamAno=2026&ParamMes=3", "<td>200[.,]00</td>.*<td>450[.,]00</td><td>80[.,]00</td><td>370[.,]00</td>", "Dízimo de Ana")]
+    [InlineData("RelSinteticosGrupo.aspx", "<td>Grupo Despesas</td><td>0[.,]00</td><td>580[.,]00</td>", null)]
+    public async Task EachPageShowsItsReportFromTheDatabase(string url, string shown, string notShown)
+    {
+        string page = await SignedInPage(url);
+        Assert.Matches(shown, page);
+        if (notShown != null) Assert.DoesNotContain(notShown, page);
+    }
 }
