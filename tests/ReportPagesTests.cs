@@ -90,6 +90,23 @@ public class ReportPagesTests
     [InlineData("RelGrupoCategoria.aspx", "<td>Grupo Despesas</td><td>Energia</td>", null)]
     [InlineData("RelMovContaMensal.aspx?ParamAno=2026&ParamMes=3", "<td>200[.,]00</td>.*<td>450[.,]00</td><td>80[.,]00</td><td>370[.,]00</td>", "Dízimo de Ana")]
     [InlineData("RelSinteticosGrupo.aspx", "<td>Grupo Despesas</td><td>0[.,]00</td><td>580[.,]00</td>", null)]
+    [InlineData("RelEscEstadual.aspx", "<td>2026</td><td>3</td><td>450[.,]00</td><td>80[.,]00</td>.*<td>2</td><td>500[.,]00</td>", null)]
+    [InlineData("CartaoDizimoFrente.aspx", "<td>Ana Souza</td><td>Célula Esperança</td>", null)]
+    [InlineData("MovAnualCentroCusto.aspx", "<td>2026</td><td>Centro Missões</td><td>999[.,]00</td>", null)]
+    [InlineData("RelCentroCusto.aspx", "<td>Centro Missões</td>", null)]
+    [InlineData("capaEnvelope.aspx", "<td>Ana Souza</td><td>Rua das Flores, 10</td>", null)]
+    [InlineData("RelCorrentistas.aspx", "<td>Carlos Tesoureiro</td><td>Conta Movimento</td>", null)]
+    [InlineData("RelMovMensalCentroCusto.aspx?ParamAno=2026&ParamMes=3", "<td>Conta Movimento</td><td>Banco do Povo</td><td>270[.,]00</td>", "Oferta de abril")]
+    [InlineData("RelMovConta.aspx", "<caption>Dados Lançamento</caption>.*<td>2026</td><td>5</td><td>-250[.,]00</td>", null)]
+    [InlineData("CartaoDizimoVerso.aspx", "<td>Ana Souza</td><td>2026</td><td>2</td><td>200[.,]00</td>", null)]
+    [InlineData("RelContabil.aspx?ParamIgreja=Sede&ParamAno=2026&ParamMes=3", "ParamIgreja: Sede.*<td>Dízimos</td><td>450[.,]00</td>", null)]
+    [InlineData("ReciboEntrada.aspx?ParamIDLancamento=5", "<td>Dízimo de Bruno</td><td>300[.,]00</td><td>Bruno Lima</td>", "Dízimo de Ana")]
+    [InlineData("EntradaMembroSemanal.aspx?Paramigreja=Sede&ParamCNPJ=99&ParamJurisdicao=Norte", "ParamJurisdicao: Norte.*<td>Bruno Lima</td><td>300[.,]00</td>", null)]
+    [InlineData("RelCategoria.aspx", "<td>Energia</td><td>Grupo Despesas</td>", null)]
+    [InlineData("RelTranferencias.aspx", "<td>Conta Movimento</td><td>Conta Poupança</td><td>60[.,]00</td>", null)]
+    [InlineData("SubRelatorioFechamentoCaixa.aspx?ParamAno=2026&ParamMes=3", "<caption>DadosDizam</caption><tr><th>Dizimistas</th><th>Dizimos</th></tr><tr><td>1</td><td>300[.,]00</td>", "Dízimo de Ana")]
+    [InlineData("RelFechamentoCaixa.aspx?ParamAno=2026&ParamMes=3", "<caption>DadosAcumulado</caption><tr><th>Saldo</th></tr><tr><td>570[.,]00</td>", "Oferta de abril")]
+    [InlineData("ReciboSaida.aspx?ParamIdLancamento=2", "<td>Conta de luz de março</td>", "Aluguel a pagar")]
     public async Task EachPageShowsItsReportFromTheDatabase(string url, string shown, string notShown)
     {
         string page = await SignedInPage(url);

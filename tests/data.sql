@@ -1,7 +1,7 @@
 -- The tests' rows: ./test.sh loads them after start.sh.
 USE bririvik_castelo;
 DELETE FROM Igreja; DELETE FROM CentroCusto; DELETE FROM Conta; DELETE FROM GrupoCategoria; DELETE FROM Categoria;
-DELETE FROM Celula; DELETE FROM Membro; DELETE FROM Lancamento;
+DELETE FROM Celula; DELETE FROM Membro; DELETE FROM Lancamento; DELETE FROM Correntista; DELETE FROM Transferencia;
 INSERT INTO Igreja (ID, Nome, CNPJ) VALUES (1, 'Igreja Castelo Forte', '11.222.333/0001-44');
 INSERT INTO CentroCusto (ID, Nome) VALUES (1, 'Centro Missões'), (2, 'Centro Manutenção');
 INSERT INTO Conta (ID, Nome, Banco) VALUES (1, 'Conta Movimento', 'Banco do Povo'), (2, 'Conta Poupança', 'Banco Rural');
@@ -18,6 +18,8 @@ INSERT INTO Lancamento (ID, Data, Descricao, Tipo, Valor, Pago, IDCentroCusto, I
     (5, '2026-03-12', 'Dízimo de Bruno', 'E', 300.00, 1, 1, 2, 1, 2),
     (6, '2026-05-10', 'Aluguel a pagar', 'S', 500.00, 0, 2, 1, 2, NULL),
     (7, '2026-05-15', 'Doação a receber', 'E', 250.00, 0, 1, 1, 1, NULL);
+INSERT INTO Correntista (ID, Nome, IDConta) VALUES (1, 'Carlos Tesoureiro', 1);
+INSERT INTO Transferencia (ID, Data, IDContaOrigem, IDContaDestino, Valor) VALUES (1, '2026-03-25', 1, 2, 60.00);
 USE bririvik_AM;
 DELETE FROM Categoria;
 INSERT INTO Categoria (ID, Nome) VALUES (1, 'Categoria só no AM');
